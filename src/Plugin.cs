@@ -13,7 +13,7 @@ internal class Plugin : BaseUnityPlugin
         // Plugin startup logic
         adLog = Logger;
         adLog.LogInfo("Bullet thingy mod is now le on");
-        Harmony.CreateAndPatchAll(typeof(Plugin));
+        new Harmony("lanvozo.dsp.ammomultiplier").CreateClassProcessor(typeof(Plugin)).Patch();
     }
 
     [HarmonyPostfix, HarmonyPatch(typeof(VFPreload), "InvokeOnLoadWorkEnded")]
